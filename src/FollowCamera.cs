@@ -27,9 +27,7 @@ using UnityEngine;
             
             Quaternion current = Quaternion.Euler(0 , angle ,0);
             
-            // The rotated offset is scaled by deltaTime*damping. At 60 fps with damping 1, that is
-            // about 1/60 of it.
-            transform.position = target.transform.position -( (current * offset) * Time.deltaTime * damping);
+            transform.position = target.transform.position -( (current * offset));
            
            transform.LookAt(target.transform);
         }

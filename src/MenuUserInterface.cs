@@ -1024,10 +1024,9 @@ public class MenuUserInterface : MonoBehaviour
     }
     public void SetLives()
     {
-        // Reads the "$" key, not "Cash". A missing key shows 0.
-        LivesText[0].text = PlayerPrefs.GetInt("$") + " $";
-        LivesText[1].text = PlayerPrefs.GetInt("$") + " $";
-        ReusableLives = PlayerPrefs.GetInt("$", 0);
+        LivesText[0].text = PlayerPrefs.GetInt("Cash") + " $";
+        LivesText[1].text = PlayerPrefs.GetInt("Cash") + " $";
+        ReusableLives = PlayerPrefs.GetInt("Cash", 0);
     }
 
     /// <summary>
@@ -1066,8 +1065,7 @@ public class MenuUserInterface : MonoBehaviour
 
     public void removeAds()
     {
-        // Writes the "ads" key. The ad checks in this class read "AdsRemove".
-        PlayerPrefs.SetInt("ads", 1);
+        PlayerPrefs.SetInt("AdsRemove", 1);
     }
 
     public void RatuUsFunc()

@@ -26,9 +26,9 @@ public class Obstacles : MonoBehaviour {
 		isgameOver = false;
 		isgameComplete = false;
 		timeover = false;
-		// Each tick subtracts a full second but ticks every 0.8 scaled seconds, so 90 shown
-		// seconds last about 72 real ones. Setting timeScale to 0 stops the ticks.
-		InvokeRepeating("timmer", 0f,.8f);
+		// Each tick subtracts a full second, once a scaled second. Setting timeScale to 0 stops
+		// the ticks.
+		InvokeRepeating("timmer", 0f,1f);
 
 	}
 	GameObject objCol;

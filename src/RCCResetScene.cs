@@ -242,11 +242,11 @@ public class RCCResetScene : MonoBehaviour {
 		Application.LoadLevel(6);
 	}
 	public void LoadLevel6() {
-		PlayerPrefs.SetInt (GameConstants.KEY_CURRENT_MISSION_LEVEL, GameConstants.MISSION_LEVEL_5);		
+		PlayerPrefs.SetInt (GameConstants.KEY_CURRENT_MISSION_LEVEL, MISSION_LEVEL_6);		
 		Application.LoadLevel(7);
 	}
 	public void LoadLevel7() {
-		PlayerPrefs.SetInt (GameConstants.KEY_CURRENT_MISSION_LEVEL, GameConstants.MISSION_LEVEL_5);		
+		PlayerPrefs.SetInt (GameConstants.KEY_CURRENT_MISSION_LEVEL, MISSION_LEVEL_7);		
 		Application.LoadLevel(8);
 	}
 

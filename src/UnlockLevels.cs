@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Menu controller for the level-selection scene. The persisted "unlockedLevels" pref decides which
-/// level buttons show as open, and which single Select_levelN call may load its scene. It also
+/// level buttons show as open, and which Select_levelN calls may load their scenes. It also
 /// switches between the menu, showroom, selection, settings, loading and quit panels.
 /// </summary>
 public class UnlockLevels : MonoBehaviour
@@ -226,7 +226,7 @@ public class UnlockLevels : MonoBehaviour
             if (buttonUnlockedLevel[1])
                 buttonUnlockedLevel[1].SetActive(true);
             if (buttonLockedLevel[1])
-                buttonLockedLevel[1].SetActive(true);
+                buttonLockedLevel[1].SetActive(false);
 
             if (buttonUnlockedLevel[2])
                 buttonUnlockedLevel[2].SetActive(false);
@@ -274,7 +274,7 @@ public class UnlockLevels : MonoBehaviour
             if (buttonUnlockedLevel[2])
                 buttonUnlockedLevel[2].SetActive(true);
             if (buttonLockedLevel[2])
-                buttonLockedLevel[2].SetActive(true);
+                buttonLockedLevel[2].SetActive(false);
 
             if (buttonUnlockedLevel[3])
                 buttonUnlockedLevel[3].SetActive(false);
@@ -322,7 +322,7 @@ public class UnlockLevels : MonoBehaviour
             if (buttonUnlockedLevel[3])
                 buttonUnlockedLevel[3].SetActive(true);
             if (buttonLockedLevel[3])
-                buttonLockedLevel[3].SetActive(true);
+                buttonLockedLevel[3].SetActive(false);
 
             if (buttonUnlockedLevel[4])
                 buttonUnlockedLevel[4].SetActive(false);
@@ -370,7 +370,7 @@ public class UnlockLevels : MonoBehaviour
             if (buttonUnlockedLevel[4])
                 buttonUnlockedLevel[4].SetActive(true);
             if (buttonLockedLevel[4])
-                buttonLockedLevel[4].SetActive(true);
+                buttonLockedLevel[4].SetActive(false);
 
             if (buttonUnlockedLevel[5])
                 buttonUnlockedLevel[5].SetActive(false);
@@ -418,7 +418,7 @@ public class UnlockLevels : MonoBehaviour
             if (buttonUnlockedLevel[5])
                 buttonUnlockedLevel[5].SetActive(true);
             if (buttonLockedLevel[5])
-                buttonLockedLevel[5].SetActive(true);
+                buttonLockedLevel[5].SetActive(false);
 
             if (buttonUnlockedLevel[6])
                 buttonUnlockedLevel[6].SetActive(false);
@@ -466,7 +466,7 @@ public class UnlockLevels : MonoBehaviour
             if (buttonUnlockedLevel[6])
                 buttonUnlockedLevel[6].SetActive(true);
             if (buttonLockedLevel[6])
-                buttonLockedLevel[6].SetActive(true);
+                buttonLockedLevel[6].SetActive(false);
 
             if (buttonUnlockedLevel[7])
                 buttonUnlockedLevel[7].SetActive(false);
@@ -2323,10 +2323,9 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level2()
     {
-        // This level loads only when the stored count equals this level's number exactly. With 5
-        // stored, only Select_level5 loads; Select_level2 to Select_level4 do nothing even though
-        // their buttons show unlocked. Levels above the stored count also do nothing.
-        if (PlayerPrefs.GetInt("unlockedLevels") == 2)
+        // This level loads when the stored count is at least this level's number. Levels above
+        // the stored count do nothing.
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 2)
         {
             print("clicked");
             Debug.Log("level2");
@@ -2341,7 +2340,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level3()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 3)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 3)
         {
             level_number = 4; // next level number we want to lock/unlock
             Debug.Log("level3");
@@ -2352,7 +2351,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level4()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 4)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 4)
         {
             level_number = 5; // next level number we want to lock/unlock
             Debug.Log("level4");
@@ -2363,7 +2362,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level5()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 5)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 5)
         {
             level_number = 6; // next level number we want to lock/unlock
             Debug.Log("level5");
@@ -2374,7 +2373,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level6()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 6)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 6)
         {
             level_number = 7; // next level number we want to lock/unlock
             Debug.Log("level6");
@@ -2385,7 +2384,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level7()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 7)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 7)
         {
             level_number = 8;
             Debug.Log("level8");
@@ -2396,7 +2395,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level8()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 8)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 8)
         {
             level_number = 9;
             Debug.Log("level8");
@@ -2407,7 +2406,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level9()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 9)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 9)
         {
             level_number = 10;
             Debug.Log("level9");
@@ -2417,7 +2416,7 @@ public class UnlockLevels : MonoBehaviour
     }
     public void Select_level10()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 10)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 10)
         {
             level_number = 11;
             Debug.Log("level10");
@@ -2428,7 +2427,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level11()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 11)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 11)
         {
             level_number = 12;
             Debug.Log("level11");
@@ -2439,7 +2438,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level12()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 12)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 12)
         {
             level_number = 13;
             Debug.Log("level12");
@@ -2450,7 +2449,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level13()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 13)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 13)
         {
             level_number = 14;
             Debug.Log("level13");
@@ -2461,7 +2460,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level14()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 14)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 14)
         {
             level_number = 15;
             Debug.Log("level14");
@@ -2472,7 +2471,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level15()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 15)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 15)
         {
             level_number = 16;
             Debug.Log("level15");
@@ -2483,7 +2482,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level16()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 16)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 16)
         {
             level_number = 17;
             Debug.Log("level16");
@@ -2494,7 +2493,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level17()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 17)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 17)
         {
             level_number = 18;
             Debug.Log("level17");
@@ -2505,7 +2504,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level18()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 18)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 18)
         {
             level_number = 19;
             Debug.Log("level18");
@@ -2516,7 +2515,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level19()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 19)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 19)
         {
             level_number = 20;
             Debug.Log("level19");
@@ -2527,7 +2526,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level20()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 20)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 20)
         {
             level_number = 21;
             Debug.Log("level20");
@@ -2538,7 +2537,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level21()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 21)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 21)
         {
             level_number = 22;
             Debug.Log("level21");
@@ -2549,7 +2548,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level22()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 22)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 22)
         {
             level_number = 23;
             Debug.Log("level22");
@@ -2560,7 +2559,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level23()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 23)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 23)
         {
             level_number = 24;
             Debug.Log("level23");
@@ -2571,7 +2570,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level24()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 24)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 24)
         {
             level_number = 25;
             Debug.Log("level24");
@@ -2582,7 +2581,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level25()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 25)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 25)
         {
             level_number = 26;
             Debug.Log("level25");
@@ -2593,7 +2592,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level26()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 26)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 26)
         {
             level_number = 27;
             Debug.Log("level26");
@@ -2604,7 +2603,7 @@ public class UnlockLevels : MonoBehaviour
 
     public void Select_level27()
     {
-        if (PlayerPrefs.GetInt("unlockedLevels") == 27)
+        if (PlayerPrefs.GetInt("unlockedLevels") >= 27)
         {
             level_number = 28;
             Debug.Log("level27");
