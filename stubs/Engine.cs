@@ -32,12 +32,11 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			GameObject source = original as GameObject ?? (original as Component).gameObject;
-			GameObject copy = source.Clone(null);
+			GameObject copy = (original as GameObject).Clone(null);
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			if (copy.activeInHierarchy) copy.Activate();
-			return original is GameObject ? copy as T : copy.GetComponent(original.GetType()) as T;
+			return copy as T;
 		}
 
 		public static T FindObjectOfType<T>() where T : Object
