@@ -295,16 +295,11 @@ public class LevelTests : GameTest
 	{
 		PlayerLoop.NewScene(4);
 		RCCResetScene c = Host.Add<RCCResetScene>(Host.Obj("Scripts"));
-		GameObject go = Host.Obj("MainMenu");
-		MenuScene.Settings(go);
-		MainMenu m = Host.Add<MainMenu>(go, mm =>
-		{
-			mm.panelMainMenu = Host.Obj("Main", go, false);
-			mm.panelSetting = Host.Obj("Setting", go);
-			mm.panelSelection = Host.Obj("Selection", go);
-			mm.panelQuit = Host.Obj("Quit", go);
-		});
+		MainMenu m = MissionTests.AddMainMenu();
+		RCCResetScene.levelFinish = true;
 		PlayerLoop.Open();
+		PlayerLoop.Frame();
+		Assert.False(RCCResetScene.levelFinish);
 		Time.timeScale = 0;
 		c.LevelFailed();
 		Assert.True(RCCResetScene.levelFinish);

@@ -4,17 +4,23 @@ using Xunit;
 
 public class MissionTests : GameTest
 {
-	MainMenu BuildMainMenu()
+	/// <summary>The mission menu with its sound switches and panels, not yet woken.</summary>
+	public static MainMenu AddMainMenu()
 	{
 		GameObject go = Host.Obj("MainMenu");
 		MenuScene.Settings(go);
-		MainMenu m = Host.Add<MainMenu>(go, mm =>
+		return Host.Add<MainMenu>(go, mm =>
 		{
 			mm.panelMainMenu = Host.Obj("Main", go);
 			mm.panelSetting = Host.Obj("Setting", go, false);
 			mm.panelSelection = Host.Obj("Selection", go, false);
 			mm.panelQuit = Host.Obj("Quit", go, false);
 		});
+	}
+
+	MainMenu BuildMainMenu()
+	{
+		MainMenu m = AddMainMenu();
 		PlayerLoop.Open();
 		PlayerLoop.Frame();
 		return m;
