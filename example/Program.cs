@@ -27,10 +27,13 @@ public static class Program
 		menu.MenuUI("next");
 		Say("Tap next: car " + MenuUserInterface.CarSelected + ", " + (menu.Lock.activeSelf ? "locked, " + menu.LevelNeededTounlock.text : "owned"));
 		int cash = PlayerPrefs.GetInt("Cash");
-		if (menu.Lock.activeSelf) menu.MenuUI("Buy");
-		Say("Tap Buy with " + cash + " $: " + (PlayerPrefs.GetInt("PlayerCar2") == 1 && menu.Play.activeSelf
-			? "car 2 bought, cash " + menu.LivesText[0].text + " / " + menu.LivesText[1].text
-			: "too little cash, car 2 still locked, cash " + menu.LivesText[0].text));
+		if (menu.Lock.activeSelf)
+		{
+			menu.MenuUI("Buy");
+			Say("Tap Buy with " + cash + " $: " + (PlayerPrefs.GetInt("PlayerCar2") == 1 && menu.Play.activeSelf
+				? "car 2 bought, cash " + menu.LivesText[0].text + " / " + menu.LivesText[1].text
+				: "too little cash, car 2 still locked, cash " + menu.LivesText[0].text));
+		}
 		menu.MenuUI("prev");
 		Say("Tap prev: car " + MenuUserInterface.CarSelected + ", " + (menu.Play.activeSelf ? "Play shown" : "locked"));
 		menu.MenuUI("levels");
