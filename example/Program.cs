@@ -54,8 +54,8 @@ public static class Program
 		PlayerLoop.Run(1f);
 		Say("A second later: marker " + Shown(level.marker) + ", clock " + level.clock.watch.text);
 		level.design.GuiControl("pause");
-		PlayerLoop.Frame();
-		Say("Pause: pause panel " + Shown(level.design.GamePausePanel) + ", steering " + (RCCCarControllerV2.instance.steeringWheelControl ? "on" : "off"));
+		PlayerLoop.Run(2f);
+		Say("Pause: pause panel " + Shown(level.design.GamePausePanel) + ", steering " + (RCCCarControllerV2.instance.steeringWheelControl ? "on" : "off") + ", clock after 2 s " + level.clock.watch.text);
 		level.design.GuiControl("resume");
 		PlayerLoop.Frame();
 		Say("Resume: pause panel " + Shown(level.design.GamePausePanel) + ", steering " + (RCCCarControllerV2.instance.steeringWheelControl ? "on" : "off"));

@@ -154,6 +154,7 @@ public class GameDesign : MonoBehaviour
 		{
 			Player.GetComponent<RCCCarControllerV2>().steeringWheelControl = false;
 			GamePausePanel.SetActive(true);
+			TimeScale1();
 		}
 
 		if(buttonName == "retry")
@@ -207,6 +208,7 @@ public class GameDesign : MonoBehaviour
 			MenuUserInterface.Currentlives--;
 			loading.SetActive(true);
 			Obstacles.isaddsd = true;
+			Time.timeScale = 1;
 			// The reload is delayed 5 s while the loading panel shows; the checkpoint is kept, so
 			// the car respawns there.
 			Invoke ("iscontinue", 5f);

@@ -40,9 +40,14 @@ public class LevelTests : GameTest
 		level.design.GuiControl("pause");
 		Assert.True(level.design.GamePausePanel.activeSelf);
 		Assert.False(Steering);
+		string paused = level.clock.watch.text;
+		PlayerLoop.Run(2f);
+		Assert.Equal(paused, level.clock.watch.text);
 		level.design.GuiControl("resume");
 		Assert.False(level.design.GamePausePanel.activeSelf);
 		Assert.True(Steering && level.design.HUD.activeSelf);
+		PlayerLoop.Run(2f);
+		Assert.NotEqual(paused, level.clock.watch.text);
 		level.design.GuiControl("gear");
 		Assert.True(level.design.Reverse.activeSelf);
 		Assert.False(level.design.Race.activeSelf);
@@ -63,7 +68,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void L2_RetryContinueAndHomeReload()
+	public void L2_RetryAndHomeReload()
 	{
 		Open();
 		MenuUserInterface.Level = 2;
@@ -74,18 +79,29 @@ public class LevelTests : GameTest
 		Assert.False(GameDesign.isCheckPointCollected);
 		level.design.GuiControl("VideoCross");
 		Assert.Equal(1, MenuUserInterface.Currentlives);
-		Application.requestedLevel = null;
 		GameDesign.isCheckPointCollected = true;
+		level.design.GuiControl("home");
+		Assert.Equal("MainMenu", Application.requestedLevel);
+		Assert.False(GameDesign.isCheckPointCollected);
+	}
+
+	[Fact]
+	public void L2_ContinueAfterACrashReloadsAtTheCheckpoint()
+	{
+		MenuUserInterface.Currentlives = 1;
+		Open();
+		Host.Trigger(level.car, level.checkpoint);
+		Host.Collide(level.car, level.obstacle);
+		PlayerLoop.Frame();
+		Assert.True(level.design.GameFailPanel.activeSelf);
 		level.design.GuiControl("continue");
 		Assert.Equal(0, MenuUserInterface.Currentlives);
 		PlayerLoop.Run(4.9f);
 		Assert.Null(Application.requestedLevel);
 		PlayerLoop.Run(0.2f);
 		Assert.Equal("2", Application.requestedLevel);
-		Assert.True(GameDesign.isCheckPointCollected);
-		level.design.GuiControl("home");
-		Assert.Equal("MainMenu", Application.requestedLevel);
-		Assert.False(GameDesign.isCheckPointCollected);
+		Open();
+		Assert.Equal(new Vector3(2, 0, 150), level.car.transform.position);
 	}
 
 	[Fact]
