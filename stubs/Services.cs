@@ -1,7 +1,7 @@
 // Stand-in for Unity's static services: Time, Input, PlayerPrefs, Application, SceneManager,
 // AudioListener, Debug and Gizmos. The host (example/ or the tests) sets the input and builds
 // the scene that a load asks for; PlayerPrefs keeps its values in a file, as Unity keeps them
-// on the device.
+// on the device, and writes them on Save and when the process ends, as Unity does on quit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,6 +45,8 @@ namespace UnityEngine
 		/// <summary>Where Save writes the values and the next start reads them.</summary>
 		public static string path = Path.Combine(Environment.CurrentDirectory, "playerprefs.txt");
 		static Dictionary<string, int> values;
+
+		static PlayerPrefs() { AppDomain.CurrentDomain.ProcessExit += (sender, e) => Save(); }
 
 		static Dictionary<string, int> Values
 		{
