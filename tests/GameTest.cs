@@ -36,6 +36,9 @@ public abstract class GameTest : IDisposable
 
 	public void Dispose() { Console.SetOut(console); }
 
+	/// <summary>The player presses Escape and one frame runs.</summary>
+	protected static void Escape() { Input.PressKey(KeyCode.Escape); PlayerLoop.Frame(); }
+
 	/// <summary>How many times an ad network was asked for something.</summary>
 	protected int Ads { get { return Out.ToString().Split('\n').Count(l => l.StartsWith("[ads]")); } }
 }

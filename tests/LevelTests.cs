@@ -108,15 +108,12 @@ public class LevelTests : GameTest
 	public void L2_EscapeTogglesPauseUnlessTheLevelIsComplete()
 	{
 		Open();
-		Input.PressKey(KeyCode.Escape);
-		PlayerLoop.Frame();
+		Escape();
 		Assert.True(GameDesign.isGamePause);
-		Input.PressKey(KeyCode.Escape);
-		PlayerLoop.Frame();
+		Escape();
 		Assert.False(GameDesign.isGamePause);
 		Host.Trigger(level.car, level.finish);
-		Input.PressKey(KeyCode.Escape);
-		PlayerLoop.Frame();
+		Escape();
 		Assert.False(GameDesign.isGamePause);
 	}
 

@@ -29,8 +29,7 @@ public class MenuTests : GameTest
 		PlayerLoop.Run(0.2f);
 		Assert.True(menu.ShowroomPanel.activeSelf);
 		Assert.True((menu.cam.transform.position - menu.car1.transform.position).magnitude < before);
-		Input.PressKey(KeyCode.Escape);
-		PlayerLoop.Frame();
+		Escape();
 		Assert.True(menu.MenuPanel.activeSelf);
 		Assert.False(menu.ShowRoom.activeSelf);
 	}
@@ -39,7 +38,6 @@ public class MenuTests : GameTest
 	public void M1_EscapeWalksOnePanelBackFromEachPanel()
 	{
 		Open();
-		void Escape() { Input.PressKey(KeyCode.Escape); PlayerLoop.Frame(); }
 		Escape();
 		Assert.True(menu.ExitPanel.activeSelf);
 		Assert.False(menu.MenuPanel.activeSelf);

@@ -75,7 +75,6 @@ public class MissionTests : GameTest
 	public void MM1_EscapeFollowsTheCurrentPanel()
 	{
 		MainMenu m = BuildMainMenu();
-		void Escape() { Input.PressKey(KeyCode.Escape); PlayerLoop.Frame(); }
 		Escape();
 		Assert.True(m.panelMainMenu.activeSelf);
 		m.Play();
@@ -97,8 +96,7 @@ public class MissionTests : GameTest
 		Assert.Equal(1, Time.timeScale);
 		PlayerLoop.Run(0.2f);
 		Assert.Equal(0, Time.timeScale);
-		Input.PressKey(KeyCode.Escape);
-		PlayerLoop.Frame();
+		Escape();
 		Assert.True(m.panelQuit.activeSelf);
 		m.NoToQuit();
 		Assert.Equal(1, Time.timeScale);
@@ -113,8 +111,7 @@ public class MissionTests : GameTest
 		MainMenu m = BuildMainMenu();
 		Assert.True(m.panelSetting.activeSelf);
 		Assert.False(m.panelMainMenu.activeSelf);
-		Input.PressKey(KeyCode.Escape);
-		PlayerLoop.Frame();
+		Escape();
 		Assert.True(m.panelSelection.activeSelf);
 	}
 
