@@ -338,7 +338,8 @@ namespace UnityEngine
 			Input.keysDown.Clear();
 		}
 
-		/// <summary>Runs frames of the given length until the given game seconds have passed.</summary>
+		/// <summary>Runs frames of the given length for the given real seconds; at a time scale below 1,
+		/// less game time passes.</summary>
 		public static void Run(float seconds, float frame = 0.02f)
 		{
 			for (float t = 0; t < seconds - 1e-4f; t += frame) Frame(frame);

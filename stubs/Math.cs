@@ -47,7 +47,7 @@ namespace UnityEngine
 	{
 		public float x, y, z, w;
 		Quaternion(N.Quaternion q) { x = q.X; y = q.Y; z = q.Z; w = q.W; }
-		N.Quaternion n { get { return new N.Quaternion(x, y, z, w); } }
+		internal N.Quaternion n { get { return new N.Quaternion(x, y, z, w); } }
 		public static Quaternion identity { get { return new Quaternion(N.Quaternion.Identity); } }
 
 		/// <summary>Degrees; turns about Z, then X, then Y.</summary>
@@ -100,8 +100,7 @@ namespace UnityEngine
 
 		public static Matrix4x4 TRS(Vector3 position, Quaternion rotation, Vector3 scale)
 		{
-			N.Quaternion q = new N.Quaternion(rotation.x, rotation.y, rotation.z, rotation.w);
-			return new Matrix4x4(N.Matrix4x4.CreateScale(scale.n) * N.Matrix4x4.CreateFromQuaternion(q) * N.Matrix4x4.CreateTranslation(position.n));
+			return new Matrix4x4(N.Matrix4x4.CreateScale(scale.n) * N.Matrix4x4.CreateFromQuaternion(rotation.n) * N.Matrix4x4.CreateTranslation(position.n));
 		}
 		public Matrix4x4 inverse
 		{
