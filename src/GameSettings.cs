@@ -80,10 +80,9 @@ public class GameSettings : MonoBehaviour
 
     public void ToggleSoundButton()
     {
-        // The flag flips before the click, so the click is heard when sound is turned on but not
-        // when it is turned off.
+        // The click follows the flip and the click source's switch, so it is heard when sound is
+        // turned on but not when it is turned off.
         turnSoundON = !turnSoundON;
-        PlayClickSound();
         if (turnSoundON)
         {
             print(turnSoundON + "if");
@@ -98,6 +97,7 @@ public class GameSettings : MonoBehaviour
             SaveClickSoundStatus(GameConstants.OFF);
             audioSourceClickSound.enabled = false;
         }
+        PlayClickSound();
     }
 
     /// <summary>

@@ -28,7 +28,8 @@ public class MainMenu : MonoBehaviour
         // level selection.
         if(RCCResetScene.levelFinish == true){
             panelMainMenu.SetActive(false);
-            panelSetting.SetActive(true);
+            panelSetting.SetActive(false);
+            panelSelection.SetActive(true);
             currentPanelName = GameConstants.DIALOG_BOX_MISSIONS;
         }else {
             panelMainMenu.SetActive(true);
@@ -81,7 +82,7 @@ public class MainMenu : MonoBehaviour
             // Missions is not part of the else-chain, so it is matched separately from the others.
             if (Input.GetKeyDown(KeyCode.Escape) && GameConstants.DIALOG_BOX_SETTINGS == currentPanelName)
             {
-                ShowSettingMenu();
+                ShowMainMenu();
             }
             else if (Input.GetKeyDown(KeyCode.Escape) && GameConstants.DIALOG_BOX_MAIN_MENU == currentPanelName)
             {
@@ -100,7 +101,7 @@ public class MainMenu : MonoBehaviour
 
         currentPanelName = GameConstants.DIALOG_BOX_MISSIONS;
         panelMainMenu.SetActive(false);
-        panelSelection.SetActive(false);
+        panelSelection.SetActive(true);
         panelSetting.SetActive(false);
         panelQuit.SetActive(false);
     }
@@ -138,7 +139,7 @@ public class MainMenu : MonoBehaviour
 
         currentPanelName = GameConstants.DIALOG_BOX_SETTINGS;
         panelMainMenu.SetActive(false);
-        panelSetting.SetActive(false);
+        panelSetting.SetActive(true);
     }
 
     public void ShowMainMenu()

@@ -589,14 +589,14 @@ public class MenuUserInterface : MonoBehaviour
             }
             else
             {
-                // These are separate ifs, not an else-if chain. A later check sees panels that an
-                // earlier one in the same call has just activated.
+                // Closing the exit panel ends the call. The other checks are separate ifs, so a
+                // later check sees panels that an earlier one in the same call has just activated.
                 if (ExitPanel.activeSelf == true)
                 {
                     MenuPanel.SetActive(true);
                     ExitPanel.SetActive(false);
                 }
-                if (MenuPanel.activeSelf == true)
+                else if (MenuPanel.activeSelf == true)
                 {
                     MenuPanel.SetActive(false);
                     ExitPanel.SetActive(true);

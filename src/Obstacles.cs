@@ -35,8 +35,8 @@ public class Obstacles : MonoBehaviour {
 	void OnTriggerEnter(Collider col)
 	{
 		// Finish and obstacle each check the other's flag, so whichever fires first decides the
-		// outcome.
-		if(col.gameObject.tag == "finish" && !isgameOver){
+		// outcome; the finish counts once.
+		if(col.gameObject.tag == "finish" && !isgameOver && !isgameComplete){
 			isgameComplete = true;
 			Invoke ("levelComplete", .04f);
 		}
@@ -56,13 +56,14 @@ public class Obstacles : MonoBehaviour {
 				col.gameObject.AddComponent<Rigidbody> ();
 				col.gameObject.GetComponent<Rigidbody> ().mass = 10f;
 			}
-			try{col.gameObject.GetComponent<Animator>().enabled=false;
-				try{
-					col.gameObject.GetComponentInParent<Animator>().enabled=false;
-				}
-				catch(MissingComponentException e){}
+			try{col.gameObject.GetComponent<Animator>().enabled=false;}
+			catch(MissingComponentException e){}
+			catch(System.NullReferenceException e){}
+			try{
+				col.gameObject.GetComponentInParent<Animator>().enabled=false;
 			}
 			catch(MissingComponentException e){}
+			catch(System.NullReferenceException e){}
 		}
 	}
 	void timmer(){

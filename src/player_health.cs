@@ -99,7 +99,7 @@ public class player_health : MonoBehaviour {
 	}
 	/// <summary>
 	/// Tags are checked in order and only the first match runs; "environment" and "Buggy2" hits do
-	/// nothing.
+	/// nothing. The health slider then shows the health left while it is above 0.
 	/// </summary>
 	void OnCollisionEnter(Collision col){
 		if (col.gameObject.tag == "environment") {
@@ -188,7 +188,8 @@ public class player_health : MonoBehaviour {
 			Invoke ("StopRCCCarCamera",.2f);
 			Invoke ("StopRCCCarControllerV2",.4f);
 			Invoke ("ShowFire",-.4f);
-		}else if(max_health>0)
+		}
+		if(max_health>0)
 		{
 			// The cast uses Unity's object check, false when the slider is unassigned or
 			// destroyed.

@@ -139,6 +139,8 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToList())
 				b.Call(methodName, value);
 		}
+		/// <summary>This stand-in reports no missing receiver, so the option changes nothing.</summary>
+		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName); }
 
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
@@ -175,6 +177,8 @@ namespace UnityEngine
 			PlayerLoop.invokes.RemoveAll(i => i.target.destroyed);
 		}
 	}
+
+	public enum SendMessageOptions { DontRequireReceiver }
 
 	public class Component : Object
 	{

@@ -426,6 +426,7 @@ public class LevelTests : GameTest
 		{
 			p.GameOver = Host.Obj("GameOver", active: false);
 			p.fireexplotion = Host.Obj("Fire", active: false);
+			p.health_slider = Host.Add<UnityEngine.UI.Slider>(Host.Obj("Health"));
 			Host.Add<Probe>(p.Explosion = Host.Obj("Explosion"));
 			p.CarColide = Host.Obj("CarSpot").transform;
 			p.CarColide.position = new Vector3(0, 0, 50);
@@ -441,6 +442,7 @@ public class LevelTests : GameTest
 		PlayerLoop.Open();
 		Host.Collide(car, traffic);
 		Assert.Equal(65, h.max_health);
+		Assert.Equal(65, h.health_slider.value);
 		Assert.False(h.CarDestroy.activeSelf || h.Number1.activeSelf || h.Number3.activeSelf);
 		Assert.True(h.Number2.activeSelf);
 		Probe boom = Assert.Single(Probe.woken, p => p.name == "Explosion(Clone)");

@@ -66,9 +66,11 @@ public class MissionTests : GameTest
 		Assert.True(m.panelMainMenu.activeSelf);
 		Assert.False(m.panelSelection.activeSelf);
 		m.Settings();
-		Assert.False(m.panelMainMenu.activeSelf || m.panelSetting.activeSelf);
+		Assert.True(m.panelSetting.activeSelf);
+		Assert.False(m.panelMainMenu.activeSelf);
 		m.Play();
-		Assert.False(m.panelMainMenu.activeSelf || m.panelSelection.activeSelf || m.panelQuit.activeSelf);
+		Assert.True(m.panelSelection.activeSelf);
+		Assert.False(m.panelMainMenu.activeSelf || m.panelSetting.activeSelf || m.panelQuit.activeSelf);
 	}
 
 	[Fact]
@@ -82,8 +84,8 @@ public class MissionTests : GameTest
 		Assert.True(m.panelSelection.activeSelf);
 		m.Settings();
 		Escape();
-		Assert.True(m.panelSetting.activeSelf);
-		Assert.False(m.panelSelection.activeSelf);
+		Assert.True(m.panelMainMenu.activeSelf);
+		Assert.False(m.panelSetting.activeSelf || m.panelSelection.activeSelf);
 	}
 
 	[Fact]
@@ -109,8 +111,8 @@ public class MissionTests : GameTest
 	{
 		RCCResetScene.levelFinish = true;
 		MainMenu m = BuildMainMenu();
-		Assert.True(m.panelSetting.activeSelf);
-		Assert.False(m.panelMainMenu.activeSelf);
+		Assert.True(m.panelSelection.activeSelf);
+		Assert.False(m.panelMainMenu.activeSelf || m.panelSetting.activeSelf);
 		Escape();
 		Assert.True(m.panelSelection.activeSelf);
 	}
