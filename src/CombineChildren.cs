@@ -37,7 +37,7 @@ public class CombineChildren : MonoBehaviour {
 			MeshCombineUtility.MeshInstance instance = new MeshCombineUtility.MeshInstance ();
 			instance.mesh = filter.sharedMesh;
 			// Filters without an enabled renderer or a mesh are left as they are.
-			if (!((Object)curRenderer != null && curRenderer.enabled && (Object)instance.mesh != null))
+			if (!(curRenderer != null && curRenderer.enabled && instance.mesh != null))
 				continue;
 			instance.transform = myTransform * filter.transform.localToWorldMatrix;
 

@@ -47,7 +47,7 @@ public class TouchCamera : MonoBehaviour
                 float newTouchDistance = newTouchVector.magnitude;
                 // Sum of both touches minus screen size is twice the midpoint's offset from the
                 // screen centre, so dividing by screen.y gives world units for that midpoint.
-                transform.position += transform.TransformDirection ((Vector3)(((Vector2)(oldTouchPositions [0] + oldTouchPositions [1] - screen)) * GetComponent<Camera> ().orthographicSize / screen.y));
+                transform.position += transform.TransformDirection ((Vector2)(oldTouchPositions [0] + oldTouchPositions [1] - screen) * GetComponent<Camera> ().orthographicSize / screen.y);
                 
                 // Cross product over the product of lengths is the sine of the turn between the
                 // finger vectors; clamping guards Asin against rounding past ±1, and dividing by
@@ -59,7 +59,7 @@ public class TouchCamera : MonoBehaviour
                 GetComponent<Camera> ().orthographicSize *= oldTouchDistance / newTouchDistance;
                 // The midpoint is added before the zoom and removed after it with the new size, so
                 // the world point under the fingers stays put.
-                transform.position -= transform.TransformDirection ((Vector3)((newTouchPositions [0] + newTouchPositions [1] - screen) * GetComponent<Camera> ().orthographicSize / screen.y));
+                transform.position -= transform.TransformDirection ((newTouchPositions [0] + newTouchPositions [1] - screen) * GetComponent<Camera> ().orthographicSize / screen.y);
                 oldTouchPositions [0] = newTouchPositions [0];
                 oldTouchPositions [1] = newTouchPositions [1];
                 oldTouchVector = newTouchVector;

@@ -191,9 +191,8 @@ public class player_health : MonoBehaviour {
 		}
 		if(max_health>0)
 		{
-			// The cast uses Unity's object check, false when the slider is unassigned or
-			// destroyed.
-			if((bool)health_slider)
+			// Unity's object check is false when the slider is unassigned or destroyed.
+			if(health_slider)
 				health_slider.value = max_health;
 		}
 

@@ -22,7 +22,7 @@ namespace UnityStandardAssets.Water
             var vtime = Time.time / 20.0f;
             // Scaling time by 1/20 and by _WaveScale; e.g. at 40 s with scale 0.5 each WaveSpeed
             // component is multiplied by 1.
-            Vector4 offsetClamped = (Vector4)(sharedMaterial.GetVector("WaveSpeed") * (float)(vtime * sharedMaterial.GetFloat("_WaveScale")));
+            Vector4 offsetClamped = sharedMaterial.GetVector("WaveSpeed") * (vtime * sharedMaterial.GetFloat("_WaveScale"));
             // Wrapping each component into [0,1) keeps the offset small so float precision does
             // not degrade as Time.time grows.
             offsetClamped = new Vector4(Mathf.Repeat(offsetClamped.x, 1f), Mathf.Repeat(offsetClamped.y, 1f), Mathf.Repeat(offsetClamped.z, 1f), Mathf.Repeat(offsetClamped.w, 1f));
