@@ -54,7 +54,7 @@ public class MainMenu : MonoBehaviour
         }
         else
         {
-            currentMissionLevel = 0;
+            currentMissionLevel = GameConstants.MISSION_LEVEL_MAIN_MENU;
             PlayerPrefs.SetInt(GameConstants.KEY_CURRENT_MISSION_LEVEL, GameConstants.MISSION_LEVEL_MAIN_MENU);
         }
 
